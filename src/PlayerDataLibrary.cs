@@ -98,8 +98,8 @@ public class PlayerDataLibrary : DataLibraryClass
 
     public void Ads_AutoLevelUp()
     {
-        // Ad rewards raise AutoLevel for free, up to the length of AutoLevelExp_Library.
-        if (Player_Data.AutoLevel < AutoLevelExp_Library.Length)
+        // Ad rewards raise AutoLevel for free, up to the last index of AutoLevelExp_Library.
+        if (Player_Data.AutoLevel < AutoLevelExp_Library.Length - 1)
         {
             Player_Data.AutoLevel++;
             SavePlayerData();

@@ -30,7 +30,7 @@ public class SaveTests
     {
         World.Boot();
         PlayerDataLibrary Data = World.Find<PlayerDataLibrary>();
-        Data.AutoLevelExp_Library = new[] { 100, 200 };
+        Data.AutoLevelExp_Library = new[] { 100, 200, 300 };
         PartsInfo Player = Data.Player_Data.Player;
         Player.AddExp(299);
         Assert.Equal(0, Player.Level);
@@ -44,7 +44,9 @@ public class SaveTests
         Assert.Equal(50, Player.Exp);
         Assert.False(Data.CanLevelUP());
         Data.Ads_AutoLevelUp();
+        // At the last index an ad gives nothing more, so CanLevelUP still has a cost to read.
         Data.Ads_AutoLevelUp();
+        Assert.False(Data.CanLevelUP());
         Data.GetItem();
         Data.GetItem();
         Data.UesItem();
