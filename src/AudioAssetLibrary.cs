@@ -34,12 +34,14 @@ public class AudioAssetLibrary : AssetLibrary
         int List_Index = 0;
         for (int i = 0; i < Audio_Library.Length; i++)
         {
-            // Matches title_0, title_1, … in array order; a gap or out-of-order name ends the
-            // sequence, e.g. title_0, title_2 yields one clip.
+            // Matches title_0, title_1, … in any array order; a gap ends the sequence, e.g.
+            // title_0, title_2 yields one clip.
             if (Audio_Library[i].name == _title + "_" + List_Index)
             {
                 List_Back.Add(Audio_Library[i]);
                 List_Index++;
+                // Scan again from the start for the next index.
+                i = -1;
             }
         }
         return List_Back;

@@ -34,12 +34,14 @@ public class ImageAssetLibrary : AssetLibrary
         int List_Index = 0;
         for (int i = 0; i < Sprite_Library.Length; i++)
         {
-            // Frames must appear in load order as title_0, title_1, …; one missing index drops
+            // Frames are found as title_0, title_1, … in any load order; one missing index drops
             // every later frame, and an empty list means none found.
             if (Sprite_Library[i].name == _title + "_" + List_Index)
             {
                 List_Back.Add(Sprite_Library[i]);
                 List_Index++;
+                // Scan again from the start for the next index.
+                i = -1;
             }
         }
         return List_Back;

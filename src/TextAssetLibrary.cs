@@ -34,12 +34,14 @@ public class TextAssetLibrary : AssetLibrary
         int List_Index = 0;
         for (int i = 0; i < TextAsset_Library.Length; i++)
         {
-            // Collects title_0, title_1, … in load order; a missing index stops later items from
-            // matching, so an empty list means title_0 is absent.
+            // Collects title_0, title_1, … in any load order; a missing index stops the sequence,
+            // so an empty list means title_0 is absent.
             if (TextAsset_Library[i].name == _title + "_" + List_Index)
             {
                 List_Back.Add(TextAsset_Library[i]);
                 List_Index++;
+                // Scan again from the start for the next index.
+                i = -1;
             }
         }
         return List_Back;

@@ -25,17 +25,18 @@ public class AssetTests
     }
 
     [Fact]
-    public void A_Title_Sequence_Stops_At_A_Gap()
+    public void A_Title_Sequence_Is_Found_In_Any_Order_And_Stops_At_A_Gap()
     {
         ImageAssetLibrary Images = Scenes.Make("Images").AddComponent<ImageAssetLibrary>();
-        Images.Sprite_Library = new[] { new Sprite { name = "Lv1_Hit_0" }, new Sprite { name = "Lv1_Hit_2" } };
+        Images.Sprite_Library = new[] { new Sprite { name = "Lv1_Hit_1" }, new Sprite { name = "Lv1_Hit_0" }, new Sprite { name = "Lv1_Hit_3" } };
         AudioAssetLibrary Audio = Scenes.Make("Audio").AddComponent<AudioAssetLibrary>();
         Audio.Audio_Library = new[] { new AudioClip { name = "Tap_1" }, new AudioClip { name = "Tap_0" } };
         TextAssetLibrary Texts = Scenes.Make("Texts").AddComponent<TextAssetLibrary>();
-        Texts.TextAsset_Library = new[] { new TextAsset { name = "Story_1" } };
+        // Loaded in name order, Story_10 comes before Story_2.
+        Texts.TextAsset_Library = Enumerable.Range(0, 11).Select(i => new TextAsset { name = "Story_" + i }).OrderBy(Each => Each.name, System.StringComparer.Ordinal).ToArray();
 
-        Assert.Single(Images.GetImageList("Lv1_Hit"));
-        Assert.Single(Audio.GetAudioList("Tap"));
-        Assert.Empty(Texts.GetTextList("Story"));
+        Assert.Equal(new[] { "Lv1_Hit_0", "Lv1_Hit_1" }, Images.GetImageList("Lv1_Hit").Select(Each => Each.name));
+        Assert.Equal(new[] { "Tap_0", "Tap_1" }, Audio.GetAudioList("Tap").Select(Each => Each.name));
+        Assert.Equal(Enumerable.Range(0, 11).Select(i => "Story_" + i), Texts.GetTextList("Story").Select(Each => Each.name));
     }
 }
