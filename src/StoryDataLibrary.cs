@@ -40,7 +40,7 @@ public class StoryEvent
     /// <summary>
     /// The inspector titles each element "台詞".
     /// </summary>
-    [ArrayElementTitleAttribute("台詞")]
+    [ArrayElementTitle("台詞")]
     public List<StoryData> StoryData_List;
 }
 
@@ -49,7 +49,7 @@ public class StoryEvent
 /// </summary>
 public class StoryDataLibrary : DataLibraryClass
 {
-    [ArrayElementTitleAttribute("劇本")]
+    [ArrayElementTitle("劇本")]
     public List<StoryEvent> Story_Event_List = new List<StoryEvent>();
 
     public override void Init()
