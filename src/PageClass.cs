@@ -8,8 +8,8 @@ using UnityEngine.UI;
 public class PageClass : MonoBehaviour
 {
     public bool IsOpen;
-    Vector3 StartPos;
-    Vector3 EndPos;
+    Vector3 StartScale;
+    Vector3 EndScale;
     private float timer;
 
     public PageInfo Page_Info;
@@ -18,7 +18,7 @@ public class PageClass : MonoBehaviour
         // Runs in FixedUpdate at a fixed step, so the effect takes 6 physics ticks (6 × 0.175 ≥ 1)
         // independent of frame rate.
         timer += 0.175f;
-        transform.localScale = Vector3.Lerp(StartPos, EndPos, timer);
+        transform.localScale = Vector3.Lerp(StartScale, EndScale, timer);
         if (timer >= 1)
         {
             if (IsOpen)
@@ -38,23 +38,23 @@ public class PageClass : MonoBehaviour
 
     public void Open()
     {
-        StartPos = Vector3.zero;
-        EndPos = Vector3.one;
+        StartScale = Vector3.zero;
+        EndScale = Vector3.one;
         Reset();
         IsOpen = true;
     }
 
     public void Close()
     {
-        StartPos = Vector3.one;
-        EndPos = Vector3.zero;
+        StartScale = Vector3.one;
+        EndScale = Vector3.zero;
         Reset();
         IsOpen = false;
     }
 
     private void Reset()
     {
-        transform.localScale = StartPos;
+        transform.localScale = StartScale;
         this.enabled = true;
         timer = 0;
         // The object is activated so FixedUpdate can run even if a previous close deactivated it.
