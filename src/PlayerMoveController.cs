@@ -64,7 +64,6 @@ public class PlayerMoveController : MonoBehaviour
     public void Run(Vector3 _Pos)
     {
         MoveValue = 0;
-        TargetPos = _Pos;
         TargetPos = new Vector3(_Pos.x, _Pos.y, 0);
         // Scale x of -1 faces right, 1 faces left, so the sprite art faces left by default.
         int direction = TargetPos.x > transform.position.x ? -1 : 1;
