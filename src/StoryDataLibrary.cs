@@ -58,10 +58,10 @@ public class StoryDataLibrary : DataLibraryClass
         // Requires AssetManager to have loaded its libraries first; otherwise no stories are
         // found.
         List<TextAsset> TextAsset_List = Asset_Manager.Library_Arr[(int)AssetManager.LibraryType.Text].GetTextList("Story");
-        for (int PlatIndex = 0; PlatIndex < TextAsset_List.Count; PlatIndex++)
+        for (int Story_Index = 0; Story_Index < TextAsset_List.Count; Story_Index++)
         {
             StoryEvent Data = new StoryEvent();
-            string jsonString = TextAsset_List[PlatIndex].text;
+            string jsonString = TextAsset_List[Story_Index].text;
             Data.StoryData_List = JsonMapper.ToObject<List<StoryData>>(jsonString);
 
             Story_Event_List.Add(Data);
